@@ -30,6 +30,20 @@ namespace Choinka
         int x0, y0;
         bool czyUkryty = false;
 
+        public Form1()
+        {
+            InitializeComponent();
+            // Beside the exe, also when autostart runs it from another folder.
+            string katalog = AppDomain.CurrentDomain.BaseDirectory;
+            obraz = new Bitmap(Path.Combine(katalog, nazwaPlikuObrazu));
+            wmp = new WindowsMediaPlayer();
+            wmp.MediaError += Wmp_MediaError;
+            wmp.PlayStateChange += Wmp_PlayStateChange;
+            wmp.URL = Path.Combine(katalog, nazwaPlikuDźwięku);
+            czytajUstawienia();
+            wyciszToolStripMenuItem_Click(null, EventArgs.Empty);
+        }
+
         void Wmp_MediaError(object pMediaObject)
         {
             MessageBox.Show("Błąd podczas odtwarzania dźwięku","Choinka",MessageBoxButtons.OK,MessageBoxIcon.Error);
