@@ -226,6 +226,7 @@ namespace Choinka
                     Microsoft.Win32.RegistryKey kluczRejestru = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(nazwaKluczaRejestruRun, true);
                     if (kluczRejestru.GetValueNames().Contains("Choinka"))
                         kluczRejestru.DeleteValue("Choinka");
+                    kluczRejestru.Close();
                 }
             }
             catch (Exception ex)
@@ -236,7 +237,8 @@ namespace Choinka
 
         bool czyWłączoneAutouruchamianie()
         {
-            return Microsoft.Win32.Registry.CurrentUser.OpenSubKey(nazwaKluczaRejestruRun, true).GetValueNames().Contains("Choinka");
+            using (Microsoft.Win32.RegistryKey kluczRejestru = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(nazwaKluczaRejestruRun, true))
+                return kluczRejestru.GetValueNames().Contains("Choinka");
         }
 
         private void wyciszToolStripMenuItem_Click(object sender, EventArgs e)
@@ -336,8 +338,9 @@ namespace Choinka
 
         private void sprawdzAktualizacjetoolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The remote number is compared with this, so any number above 0 is offered as newer.
-            int przetworzonaWersja = 0;
+            // The remote number is compared with the major part of this build's version, so only a
+            // higher number is offered as newer.
+            int przetworzonaWersja = typeof(Form1).Assembly.GetName().Version.Major;
             string adresWersji = "http://www.faculty.example/~author/download/ver.xml";
             try
             {

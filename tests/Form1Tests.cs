@@ -194,7 +194,7 @@ namespace Choinka.Tests
 
         [Theory]
         [InlineData("<wersje><choinka number=\"2\" string=\"2.0\" url=\"http://www.faculty.example/~author/download/Choinka.zip\" /></wersje>", "Dostępna jest nowsza wersja aplikacji (2.0). Czy pobrać?")]
-        [InlineData("<wersje><choinka number=\"0\" string=\"1.0\" url=\"http://www.faculty.example/~author/download/Choinka.zip\" /></wersje>", "Zainstalowana wersja jest aktualna")]
+        [InlineData("<wersje><choinka number=\"1\" string=\"1.0\" url=\"http://www.faculty.example/~author/download/Choinka.zip\" /></wersje>", "Zainstalowana wersja jest aktualna")]
         [InlineData("<wersje><choinka number=\"2\" string=\"2.0\" url=\"file:///etc/passwd\" /></wersje>", "Sprawdzanie aktualizacji nie powiodło się: Nieprawidłowy adres pobierania: file:///etc/passwd")]
         [InlineData("<wersje />", "Sprawdzanie aktualizacji nie powiodło się: ")]
         [InlineData(null, "Sprawdzanie aktualizacji nie powiodło się: ")]
