@@ -35,7 +35,7 @@ namespace Choinka
             this.stronaALVAVIKToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.autorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pokazZyczeniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.oToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
             this.zawszeWidocznedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.przezroczystośćToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -64,7 +64,7 @@ namespace Choinka
             this.autorToolStripMenuItem,
             this.pokazZyczeniaToolStripMenuItem,
             this.sprawdzAktualizacjetoolStripMenuItem,
-            this.toolStripMenuItem3,
+            this.oToolStripMenuItem,
             this.toolStripMenuItem1,
             this.zawszeWidocznedToolStripMenuItem,
             this.przezroczystośćToolStripMenuItem,
@@ -109,12 +109,12 @@ namespace Choinka
             this.pokazZyczeniaToolStripMenuItem.Text = "Pokaż życzenia";
             this.pokazZyczeniaToolStripMenuItem.Click += new System.EventHandler(this.pokazZyczeniaToolStripMenuItem_Click);
             //
-            // toolStripMenuItem3
+            // oToolStripMenuItem
             //
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(260, 26);
-            this.toolStripMenuItem3.Text = "O...";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.oToolStripMenuItem_Click);
+            this.oToolStripMenuItem.Name = "oToolStripMenuItem";
+            this.oToolStripMenuItem.Size = new System.Drawing.Size(260, 26);
+            this.oToolStripMenuItem.Text = "O...";
+            this.oToolStripMenuItem.Click += new System.EventHandler(this.oToolStripMenuItem_Click);
             //
             // toolStripMenuItem1
             //
@@ -282,7 +282,7 @@ namespace Choinka
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.ToolStripMenuItem pokazZyczeniaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem odtwarzajWPetliToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem oToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem sprawdzAktualizacjetoolStripMenuItem;
     }
 }
