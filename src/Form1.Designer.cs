@@ -37,7 +37,7 @@ namespace Choinka
             this.pokazZyczeniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.oToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
-            this.zawszeWidocznedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zawszeWidoczneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.przezroczystośćToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.usuńZPaskaZadańToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
@@ -66,7 +66,7 @@ namespace Choinka
             this.sprawdzAktualizacjetoolStripMenuItem,
             this.oToolStripMenuItem,
             this.toolStripMenuItem1,
-            this.zawszeWidocznedToolStripMenuItem,
+            this.zawszeWidoczneToolStripMenuItem,
             this.przezroczystośćToolStripMenuItem,
             this.usuńZPaskaZadańToolStripMenuItem,
             this.toolStripMenuItem2,
@@ -121,13 +121,13 @@ namespace Choinka
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             this.toolStripMenuItem1.Size = new System.Drawing.Size(257, 6);
             //
-            // zawszeWidocznedToolStripMenuItem
+            // zawszeWidoczneToolStripMenuItem
             //
-            this.zawszeWidocznedToolStripMenuItem.CheckOnClick = true;
-            this.zawszeWidocznedToolStripMenuItem.Name = "zawszeWidocznedToolStripMenuItem";
-            this.zawszeWidocznedToolStripMenuItem.Size = new System.Drawing.Size(260, 26);
-            this.zawszeWidocznedToolStripMenuItem.Text = "Zawsze widoczne";
-            this.zawszeWidocznedToolStripMenuItem.Click += new System.EventHandler(this.zawszeWidocznedToolStripMenuItem_Click);
+            this.zawszeWidoczneToolStripMenuItem.CheckOnClick = true;
+            this.zawszeWidoczneToolStripMenuItem.Name = "zawszeWidoczneToolStripMenuItem";
+            this.zawszeWidoczneToolStripMenuItem.Size = new System.Drawing.Size(260, 26);
+            this.zawszeWidoczneToolStripMenuItem.Text = "Zawsze widoczne";
+            this.zawszeWidoczneToolStripMenuItem.Click += new System.EventHandler(this.zawszeWidoczneToolStripMenuItem_Click);
             //
             // przezroczystośćToolStripMenuItem
             //
@@ -266,7 +266,7 @@ namespace Choinka
         private System.Windows.Forms.ToolStripMenuItem stronaPSPiZKNETToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stronaALVAVIKToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem zawszeWidocznedToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zawszeWidoczneToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem przezroczystośćToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem usuńZPaskaZadańToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;

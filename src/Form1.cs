@@ -145,9 +145,9 @@ namespace Choinka
         /// CheckOnClick flips Checked before Click runs, so these handlers read the new state.
         /// czytajUstawienia also calls them to apply loaded values.
         /// </summary>
-        private void zawszeWidocznedToolStripMenuItem_Click(object sender, EventArgs e)
+        private void zawszeWidoczneToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.TopMost = zawszeWidocznedToolStripMenuItem.Checked;
+            this.TopMost = zawszeWidoczneToolStripMenuItem.Checked;
         }
 
         private void przezroczystośćToolStripMenuItem_Click(object sender, EventArgs e)
@@ -320,7 +320,7 @@ namespace Choinka
         void zapiszUstawienia()
         {
             Properties.Settings ustawienia = Properties.Settings.Default;
-            ustawienia.ZawszeWidoczne = this.zawszeWidocznedToolStripMenuItem.Checked;
+            ustawienia.ZawszeWidoczne = this.zawszeWidoczneToolStripMenuItem.Checked;
             ustawienia.Przezroczystosc = this.przezroczystośćToolStripMenuItem.Checked;
             ustawienia.UsunZPaskaZadan = this.usuńZPaskaZadańToolStripMenuItem.Checked;
             ustawienia.OdtwarzajWPetli = this.odtwarzajWPetliToolStripMenuItem.Checked;
@@ -385,12 +385,12 @@ namespace Choinka
         {
             Properties.Settings ustawienia = Properties.Settings.Default;
             // Checks are set before the handlers run, since each handler reads its item's Checked.
-            zawszeWidocznedToolStripMenuItem.Checked = ustawienia.ZawszeWidoczne;
+            zawszeWidoczneToolStripMenuItem.Checked = ustawienia.ZawszeWidoczne;
             przezroczystośćToolStripMenuItem.Checked = ustawienia.Przezroczystosc;
             usuńZPaskaZadańToolStripMenuItem.Checked = ustawienia.UsunZPaskaZadan;
             odtwarzajWPetliToolStripMenuItem.Checked = ustawienia.OdtwarzajWPetli;
             wyciszToolStripMenuItem.Checked = ustawienia.Wycisz;
-            this.zawszeWidocznedToolStripMenuItem_Click(null, EventArgs.Empty);
+            this.zawszeWidoczneToolStripMenuItem_Click(null, EventArgs.Empty);
             this.przezroczystośćToolStripMenuItem_Click(null, EventArgs.Empty);
             this.usuńZPaskaZadańToolStripMenuItem_Click(null, EventArgs.Empty);
             this.odtwarzajWPetliToolStripMenuItem_Click(null, EventArgs.Empty);
