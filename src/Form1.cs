@@ -112,7 +112,7 @@ namespace Choinka
             {
                 // On this borderless form the client origin is the window origin, so form location
                 // plus click point gives the screen point.
-                this.contextMenuStrip1.Show((int)(this.Location.X + e.Location.X), (int)(this.Location.Y + e.Location.Y));
+                this.contextMenuStrip1.Show(this.Location.X + e.Location.X, this.Location.Y + e.Location.Y);
             }
         }
 
@@ -332,8 +332,7 @@ namespace Choinka
 
         private void oToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string ver = Application.ProductVersion;
-            MessageBox.Show("Choinka " + ver + "\n(c) Jan Nowak 2015", "O...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("Choinka " + Application.ProductVersion + "\n(c) Jan Nowak 2015", "O...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         private void sprawdzAktualizacjetoolStripMenuItem_Click(object sender, EventArgs e)
