@@ -339,7 +339,7 @@ namespace Choinka
         {
             // The remote number is compared with the major part of this build's version, so only a
             // higher number is offered as newer.
-            int przetworzonaWersja = typeof(Form1).Assembly.GetName().Version.Major;
+            int zainstalowanaWersja = typeof(Form1).Assembly.GetName().Version.Major;
             string adresWersji = "http://www.faculty.example/~author/download/ver.xml";
             try
             {
@@ -356,7 +356,7 @@ namespace Choinka
                 int wersjaLiczba = -1;
                 if (int.TryParse(element.Attribute("number").Value, out wersjaLiczba))
                 {
-                    if (wersjaLiczba > przetworzonaWersja)
+                    if (wersjaLiczba > zainstalowanaWersja)
                     {
                         string wersjaStr = element.Attribute("string").Value;
                         string adresPobraniaStr = element.Attribute("url").Value;
