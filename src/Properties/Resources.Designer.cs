@@ -1,9 +1,9 @@
 namespace Choinka.Properties {
     /// <summary>
-    ///   Klasa zasobu wymagająca wpisywania ręcznie danych (taka jak ciągi tekstowe lokalizowane itp.)
+    ///   Klasa zasobu o silnie określonym typie do wyszukiwania zlokalizowanych ciągów itp.
     /// </summary>
-    // Klasa ta została wygenerowana automatycznie za pomocą narzędzia StronglyTypedResourceBuilder
-    // klasa za pomocą narzędzia takiego jak ResGen lub Visual Studio.
+    // Klasa ta została wygenerowana automatycznie przez klasę StronglyTypedResourceBuilder
+    // za pomocą narzędzia takiego jak ResGen lub Visual Studio.
     // Aby dodać lub usunąć składową, edytuj plik ResX, a następnie ponownie uruchom narzędzie ResGen
     // z opcją /str lub ponownie utwórz projekt programu VS.
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
@@ -20,7 +20,7 @@ namespace Choinka.Properties {
         }
         
         /// <summary>
-        ///   Zwraca buforowane wystąpienie knManager klasy używane przez tę klasę.
+        ///   Zwraca buforowane wystąpienie ResourceManager używane przez tę klasę.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Resources.ResourceManager ResourceManager {
